@@ -246,7 +246,7 @@ public GameObject cam;
             if (StaticVariables.LevelCounter == 10)
             {
                 coins.text = StaticVariables.collisioncount + "/1500";
-                if (StaticVariables.collisioncount >= 1550)
+                if (StaticVariables.collisioncount >= 1500)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
                     Application.LoadLevel("GameOver");
@@ -347,7 +347,7 @@ public GameObject cam;
             if (StaticVariables.LevelCounter == 10)
             {
                 coins.text = StaticVariables.collisioncount + "/1500";
-                if (StaticVariables.collisioncount >= 1550)
+                if (StaticVariables.collisioncount >= 1500)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
                     Application.LoadLevel("GameOver");
@@ -476,7 +476,7 @@ public GameObject cam;
             if (StaticVariables.LevelCounter == 10)
             {
                 coins.text = StaticVariables.collisioncount + "/1500";
-                if (StaticVariables.collisioncount >= 1550)
+                if (StaticVariables.collisioncount >= 1500)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
                     Application.LoadLevel("GameOver");
@@ -594,7 +594,7 @@ public GameObject cam;
             if (StaticVariables.LevelCounter == 10)
             {
                 coins.text = StaticVariables.collisioncount + "/1500";
-                if (StaticVariables.collisioncount >= 1550)
+                if (StaticVariables.collisioncount >= 1500)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
                     Application.LoadLevel("GameOver");
@@ -699,7 +699,7 @@ public GameObject cam;
             if (StaticVariables.LevelCounter == 10)
             {
                 coins.text = StaticVariables.collisioncount + "/1500";
-                if (StaticVariables.collisioncount >= 1550)
+                if (StaticVariables.collisioncount >= 1500)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
                     Application.LoadLevel("GameOver");
@@ -799,7 +799,7 @@ public GameObject cam;
             if (StaticVariables.LevelCounter == 10)
             {
                 coins.text = StaticVariables.collisioncount + "/1500";
-                if (StaticVariables.collisioncount >= 1550)
+                if (StaticVariables.collisioncount >= 1500)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
                     Application.LoadLevel("GameOver");
@@ -905,7 +905,7 @@ public GameObject cam;
             if (StaticVariables.LevelCounter == 10)
             {
                 coins.text = StaticVariables.collisioncount + "/1500";
-                if (StaticVariables.collisioncount >= 1550)
+                if (StaticVariables.collisioncount >= 1500)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
                     Application.LoadLevel("GameOver");
@@ -1010,7 +1010,7 @@ public GameObject cam;
             if (StaticVariables.LevelCounter == 10)
             {
                 coins.text = StaticVariables.collisioncount + "/1500";
-                if (StaticVariables.collisioncount >= 1550)
+                if (StaticVariables.collisioncount >= 1500)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
                     Application.LoadLevel("GameOver");
@@ -1115,7 +1115,7 @@ public GameObject cam;
             if (StaticVariables.LevelCounter == 10)
             {
                 coins.text = StaticVariables.collisioncount + "/1500";
-                if (StaticVariables.collisioncount >= 1550)
+                if (StaticVariables.collisioncount >= 1500)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
                     Application.LoadLevel("GameOver");
@@ -1286,7 +1286,7 @@ public GameObject cam;
             if (StaticVariables.LevelCounter == 10)
             {
                 coins.text = StaticVariables.collisioncount + "/1500";
-                if (StaticVariables.collisioncount >= 1550)
+                if (StaticVariables.collisioncount >= 1500)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
                     Application.LoadLevel("GameOver");
@@ -1395,7 +1395,7 @@ public GameObject cam;
             if (StaticVariables.LevelCounter == 10)
             {
                 coins.text = StaticVariables.collisioncount + "/1500";
-                if (StaticVariables.collisioncount >= 1550)
+                if (StaticVariables.collisioncount >= 1500)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
                     Application.LoadLevel("GameOver");

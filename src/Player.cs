@@ -175,6 +175,7 @@ public class Player : MonoBehaviour {
 			yield return new WaitForSeconds (1.5f);
 			col.gameObject.tag = "Untagged";
 			StaticVariables.isPessengerLeaving = true;
+			time = 3f;
 		// Reveals the next group for the current level; a level outside 1 to 10 reveals nothing.
 		if (StaticVariables.LevelCounter == 1) {
 			foreach(GameObject pessenger in Level1Pessengers)
