@@ -89,7 +89,7 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName, object value = null)
 		{
-			foreach (Component c in components.ToArray()) if (c is MonoBehaviour b) b.Call(methodName, value);
+			foreach (MonoBehaviour b in Behaviours()) b.Call(methodName, value);
 		}
 
 		internal IEnumerable<MonoBehaviour> Behaviours()
