@@ -142,6 +142,56 @@ public GameObject cam;
                     Application.LoadLevel("GameOver");
                 }
             }
+
+            if (StaticVariables.LevelCounter == 6)
+            {
+                coins.text = StaticVariables.collisioncount + "/400";
+                if (StaticVariables.collisioncount >= 400)
+                {
+                    PlayerPrefs.SetInt("LevelSuccess", 1);
+                    Application.LoadLevel("GameOver");
+                }
+            }
+
+            if (StaticVariables.LevelCounter == 7)
+            {
+                coins.text = StaticVariables.collisioncount + "/600";
+                if (StaticVariables.collisioncount >= 600)
+                {
+                    PlayerPrefs.SetInt("LevelSuccess", 1);
+                    Application.LoadLevel("GameOver");
+                }
+            }
+
+            if (StaticVariables.LevelCounter == 8)
+            {
+                coins.text = StaticVariables.collisioncount + "/800";
+                if (StaticVariables.collisioncount >= 800)
+                {
+                    PlayerPrefs.SetInt("LevelSuccess", 1);
+                    Application.LoadLevel("GameOver");
+                }
+            }
+
+            if (StaticVariables.LevelCounter == 9)
+            {
+                coins.text = StaticVariables.collisioncount + "/1000";
+                if (StaticVariables.collisioncount >= 1000)
+                {
+                    PlayerPrefs.SetInt("LevelSuccess", 1);
+                    Application.LoadLevel("GameOver");
+                }
+            }
+
+            if (StaticVariables.LevelCounter == 10)
+            {
+                coins.text = StaticVariables.collisioncount + "/1500";
+                if (StaticVariables.collisioncount >= 1500)
+                {
+                    PlayerPrefs.SetInt("LevelSuccess", 1);
+                    Application.LoadLevel("GameOver");
+                }
+            }
          
 		  }
         
@@ -162,6 +212,7 @@ public GameObject cam;
   StaticVariables.collisioncount =StaticVariables.collisioncount+5;
             if (StaticVariables.LevelCounter == 1)
             {
+                coins.text = StaticVariables.collisioncount + "/100";
                 if (StaticVariables.collisioncount >= 100)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
@@ -262,6 +313,7 @@ public GameObject cam;
 			StaticVariables.collisioncount =StaticVariables.collisioncount+3;
              if (StaticVariables.LevelCounter == 1)
             {
+                coins.text = StaticVariables.collisioncount + "/100";
                 if (StaticVariables.collisioncount >= 100)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
@@ -391,6 +443,7 @@ public GameObject cam;
             mAudioScript.playMusic(0);
              if (StaticVariables.LevelCounter == 1)
             {
+                coins.text = StaticVariables.collisioncount + "/100";
                 if (StaticVariables.collisioncount >= 100)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
@@ -509,6 +562,7 @@ public GameObject cam;
            
             if (StaticVariables.LevelCounter == 1)
             {
+                coins.text = StaticVariables.collisioncount + "/100";
                 if (StaticVariables.collisioncount >= 100)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
@@ -614,6 +668,7 @@ public GameObject cam;
             StaticVariables.collisioncount =StaticVariables.collisioncount+3;
              if (StaticVariables.LevelCounter == 1)
             {
+                coins.text = StaticVariables.collisioncount + "/100";
                 if (StaticVariables.collisioncount >= 100)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
@@ -715,6 +770,7 @@ public GameObject cam;
 			other.gameObject.tag = "Untagged";
             if (StaticVariables.LevelCounter == 1)
             {
+                coins.text = StaticVariables.collisioncount + "/100";
                 if (StaticVariables.collisioncount >= 100)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
@@ -821,6 +877,7 @@ public GameObject cam;
             StaticVariables.collisioncount =StaticVariables.collisioncount+3;
             if (StaticVariables.LevelCounter == 1)
             {
+                coins.text = StaticVariables.collisioncount + "/100";
                 if (StaticVariables.collisioncount>=100)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
@@ -925,6 +982,7 @@ public GameObject cam;
             mAudioScript.playMusic(0);
              if (StaticVariables.LevelCounter == 1)
             {
+                coins.text = StaticVariables.collisioncount + "/100";
                 if (StaticVariables.collisioncount >= 100)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
@@ -1030,6 +1088,7 @@ public GameObject cam;
             StaticVariables.collisioncount =StaticVariables.collisioncount+5;
              if (StaticVariables.LevelCounter == 1)
             {
+                coins.text = StaticVariables.collisioncount + "/100";
                 if (StaticVariables.collisioncount >= 100)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
@@ -1141,6 +1200,7 @@ public GameObject cam;
             other.gameObject.GetComponentInParent<TrafficCarScript>().enabled = false;
             if (StaticVariables.LevelCounter == 1)
             {
+                coins.text = StaticVariables.collisioncount + "/100";
                 if (StaticVariables.collisioncount >= 100)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
@@ -1187,6 +1247,56 @@ public GameObject cam;
                     Application.LoadLevel("GameOver");
                 }
             }
+
+            if (StaticVariables.LevelCounter == 6)
+            {
+                coins.text = StaticVariables.collisioncount + "/400";
+                if (StaticVariables.collisioncount >= 400)
+                {
+                    PlayerPrefs.SetInt("LevelSuccess", 1);
+                    Application.LoadLevel("GameOver");
+                }
+            }
+
+            if (StaticVariables.LevelCounter == 7)
+            {
+                coins.text = StaticVariables.collisioncount + "/600";
+                if (StaticVariables.collisioncount >= 600)
+                {
+                    PlayerPrefs.SetInt("LevelSuccess", 1);
+                    Application.LoadLevel("GameOver");
+                }
+            }
+
+            if (StaticVariables.LevelCounter == 8)
+            {
+                coins.text = StaticVariables.collisioncount + "/800";
+                if (StaticVariables.collisioncount >= 800)
+                {
+                    PlayerPrefs.SetInt("LevelSuccess", 1);
+                    Application.LoadLevel("GameOver");
+                }
+            }
+
+            if (StaticVariables.LevelCounter == 9)
+            {
+                coins.text = StaticVariables.collisioncount + "/1000";
+                if (StaticVariables.collisioncount >= 1000)
+                {
+                    PlayerPrefs.SetInt("LevelSuccess", 1);
+                    Application.LoadLevel("GameOver");
+                }
+            }
+
+            if (StaticVariables.LevelCounter == 10)
+            {
+                coins.text = StaticVariables.collisioncount + "/1500";
+                if (StaticVariables.collisioncount >= 1500)
+                {
+                    PlayerPrefs.SetInt("LevelSuccess", 1);
+                    Application.LoadLevel("GameOver");
+                }
+            }
           }
 
          if (other.gameObject.tag=="Container"){
@@ -1201,6 +1311,7 @@ public GameObject cam;
              StaticVariables.collisioncount =StaticVariables.collisioncount+10;
             if (StaticVariables.LevelCounter == 1)
             {
+                coins.text = StaticVariables.collisioncount + "/100";
                 if (StaticVariables.collisioncount >= 100)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);
@@ -1310,6 +1421,7 @@ public GameObject cam;
             mAudioScript.playMusic(0);
              if (StaticVariables.LevelCounter == 1)
             {
+                coins.text = StaticVariables.collisioncount + "/100";
                 if (StaticVariables.collisioncount >= 100)
                 {
                     PlayerPrefs.SetInt("LevelSuccess", 1);

@@ -58,6 +58,7 @@ public class Player : MonoBehaviour {
 				// change happens behind the black screen.
 				LeanTween.alpha(BlackBg.GetComponent<RectTransform>(), 0f, 2f).setDelay(1.5f); 
 				isteimer=false;
+				time=3f;
 				StartCoroutine(abc(col));
 				// Freezes all position and rotation axes; nothing shown here lifts these
 				// constraints.
@@ -76,6 +77,7 @@ public class Player : MonoBehaviour {
 				LeanTween.alpha(BlackBg.GetComponent<RectTransform>(), 1f, 0.5f);
 				LeanTween.alpha(BlackBg.GetComponent<RectTransform>(), 0f, 2f).setDelay(1.5f); 
 				isteimer=false;
+				time=3f;
 				StartCoroutine(abcLeaving(col));
 				gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotationZ | RigidbodyConstraints.FreezeRotationX |RigidbodyConstraints.FreezePositionX|RigidbodyConstraints.FreezePositionY|RigidbodyConstraints.FreezePositionZ|RigidbodyConstraints.FreezeRotationY;
 				
@@ -168,6 +170,7 @@ public class Player : MonoBehaviour {
 
 		StaticVariables.isPessengerEntering = true;
 		time = 3f;
+		isteimer = false;
 	}
 
 	IEnumerator abcLeaving (Collider col)
@@ -176,6 +179,7 @@ public class Player : MonoBehaviour {
 			col.gameObject.tag = "Untagged";
 			StaticVariables.isPessengerLeaving = true;
 			time = 3f;
+			isteimer = false;
 		// Reveals the next group for the current level; a level outside 1 to 10 reveals nothing.
 		if (StaticVariables.LevelCounter == 1) {
 			foreach(GameObject pessenger in Level1Pessengers)

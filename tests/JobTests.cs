@@ -63,12 +63,25 @@ public class JobTests
 		Assert.Equal("1500/1500", tenth.addforce.coins.text);
 		Assert.Equal(1, PlayerPrefs.GetInt("LevelSuccess"));
 		Assert.Equal("GameOver", Application.loadedLevelName);
+
+		PlayerPrefs.DeleteAll();
+		ExampleScene seventh = new ExampleScene();
+		StaticVariables.collisioncount = 591;
+		seventh.Run("level 7");
+		seventh.Run("hit SignBoard");
+		Assert.Equal("593/600", seventh.addforce.coins.text);
+		Assert.Null(Application.loadedLevelName);
+		seventh.Run("hit ToonCar");
+		Assert.Equal("600/600", seventh.addforce.coins.text);
+		Assert.Equal(1, PlayerPrefs.GetInt("LevelSuccess"));
+		Assert.Equal("GameOver", Application.loadedLevelName);
 	}
 
 	[Fact]
 	public void HydrantAndToonCarSetTheirOwnPartsFree()
 	{
 		Run("level 1", "hit Hydrant");
+		Assert.Equal("4/100", scene.addforce.coins.text);
 		GameObject water = GameObject.Find("Hydrant part");
 		Assert.NotNull(water);
 		Assert.Null(water.transform.parent);
@@ -124,7 +137,8 @@ public class JobTests
 		Assert.True(scene.player.BlackBg.color.a > 0);
 		Assert.False(StaticVariables.isPessengerEntering);
 
-		Run("wait 1.5");
+		Run("stay EnterPessenger 1.5");
+		Assert.Equal(1, StaticVariables.parkingcounter);
 		Assert.Equal("Untagged", scene.zones["EnterPessenger"].tag);
 		Assert.True(StaticVariables.isPessengerEntering);
 		Assert.Equal(3f, scene.player.time);
