@@ -10,8 +10,8 @@ public class Player : MonoBehaviour {
 
 	public float speed;
 	public Image BlackBg;
-	bool isteimer;
-	bool fadeagain;
+	bool isTimerRunning;
+	bool gameOverRequested;
 	public GameObject Parkingpoint;
 	public GameObject[] Level1Pessengers, Level2Pessengers, Level3Pessengers, Level4Pessengers, Level5Pessengers;
 	public GameObject[] Level6Pessengers, Level7Pessengers, Level8Pessengers, Level9Pessengers, Level10Pessengers;
@@ -28,15 +28,15 @@ public class Player : MonoBehaviour {
 	void Update () {
 		// The countdown only runs while inside a tagged zone; OnTriggerExit stops it and resets it
 		// to 3, so leaving early restarts the wait.
-		if (isteimer == true) {
+		if (isTimerRunning == true) {
 			time-= Time.deltaTime;		
 		}
-		// fadeagain keeps the game-over load from being requested again on later frames before the
-		// scene changes.
-		if (health.fillAmount<=0 && fadeagain==false) {
+		// gameOverRequested keeps the game-over load from being requested again on later frames
+		// before the scene changes.
+		if (health.fillAmount<=0 && gameOverRequested==false) {
 			PlayerPrefs.SetInt("TimesUp",2);
 			Application.LoadLevel ("GameOver");
-			fadeagain=true;
+			gameOverRequested=true;
 		}
 		if (decreasehealth == true) {
 			decreasehealth=false;
@@ -50,16 +50,16 @@ public class Player : MonoBehaviour {
 		{
 			// Set every physics step while inside; time may go negative before the check below
 			// catches it.
-			isteimer =true;	
+			isTimerRunning =true;	
 			if(time<=0)
 			{
 				LeanTween.alpha(BlackBg.GetComponent<RectTransform>(), 1f, 0.5f);
 				// The fade-out starts after 1.5s, when the coroutine retags the zone, so the
 				// change happens behind the black screen.
 				LeanTween.alpha(BlackBg.GetComponent<RectTransform>(), 0f, 2f).setDelay(1.5f); 
-				isteimer=false;
+				isTimerRunning=false;
 				time=3f;
-				StartCoroutine(abc(col));
+				StartCoroutine(BoardPassengers(col));
 				// Freezes all position and rotation axes; nothing shown here lifts these
 				// constraints.
 				gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotationZ | RigidbodyConstraints.FreezeRotationX |RigidbodyConstraints.FreezePositionX|RigidbodyConstraints.FreezePositionY|RigidbodyConstraints.FreezePositionZ|RigidbodyConstraints.FreezeRotationY;
@@ -71,14 +71,14 @@ public class Player : MonoBehaviour {
 
 		if (col.gameObject.tag =="LeavePessenger")
 		{
-			isteimer =true;	
+			isTimerRunning =true;	
 			if(time<=0)
 			{
 				LeanTween.alpha(BlackBg.GetComponent<RectTransform>(), 1f, 0.5f);
 				LeanTween.alpha(BlackBg.GetComponent<RectTransform>(), 0f, 2f).setDelay(1.5f); 
-				isteimer=false;
+				isTimerRunning=false;
 				time=3f;
-				StartCoroutine(abcLeaving(col));
+				StartCoroutine(DropOffPassengers(col));
 				gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotationZ | RigidbodyConstraints.FreezeRotationX |RigidbodyConstraints.FreezePositionX|RigidbodyConstraints.FreezePositionY|RigidbodyConstraints.FreezePositionZ|RigidbodyConstraints.FreezeRotationY;
 				
 			}
@@ -86,7 +86,7 @@ public class Player : MonoBehaviour {
 
 		if (col.gameObject.tag =="Level4Destination")
 		{
-			isteimer =true;	
+			isTimerRunning =true;	
 			// Only even levels from 4 to 10 can end in success here; on other levels this zone
 			// only runs the countdown.
 			if(StaticVariables.LevelCounter==4||StaticVariables.LevelCounter==6||StaticVariables.LevelCounter==8||StaticVariables.LevelCounter==10)
@@ -122,18 +122,18 @@ public class Player : MonoBehaviour {
 	{
 		if (col.gameObject.tag =="EnterPessenger")
 		{
-			isteimer =false;	
+			isTimerRunning =false;	
 			time=3f;
 		}
 
 		if (col.gameObject.tag =="LeavePessenger")
 		{
-			isteimer =false;
+			isTimerRunning =false;
 			time=3f;
 		}
 		if (col.gameObject.tag =="Level4Destination")
 		{
-			isteimer =false;	
+			isTimerRunning =false;	
 			time=3f;
 		}
 
@@ -161,7 +161,7 @@ public class Player : MonoBehaviour {
 
 
 
-	IEnumerator abc (Collider col)
+	IEnumerator BoardPassengers (Collider col)
 	{
 		yield return new WaitForSeconds (1.5f);
 		// Untagging stops this zone from triggering again, and also skips the reset in
@@ -170,16 +170,16 @@ public class Player : MonoBehaviour {
 
 		StaticVariables.isPessengerEntering = true;
 		time = 3f;
-		isteimer = false;
+		isTimerRunning = false;
 	}
 
-	IEnumerator abcLeaving (Collider col)
+	IEnumerator DropOffPassengers (Collider col)
 		{
 			yield return new WaitForSeconds (1.5f);
 			col.gameObject.tag = "Untagged";
 			StaticVariables.isPessengerLeaving = true;
 			time = 3f;
-			isteimer = false;
+			isTimerRunning = false;
 		// Reveals the next group for the current level; a level outside 1 to 10 reveals nothing.
 		if (StaticVariables.LevelCounter == 1) {
 			foreach(GameObject pessenger in Level1Pessengers)
