@@ -23,7 +23,7 @@ public GameObject cam;
     /// <summary>
     /// AudioSource found on the "Blast" object in Start.
     /// </summary>
-    AudioSource audiooo;
+    AudioSource blastAudio;
    public float speed = 5.0f;
    public float thurst;
    /// <summary>
@@ -42,7 +42,7 @@ public GameObject cam;
 		cam=GameObject.FindWithTag("MainCamera");
 		mAudioScript = GameObject.Find("Main Camera").GetComponent<AudioScript>();
 		mAudioScript.playMusic(-1);
-        audiooo = GameObject.Find("Blast").GetComponent<AudioSource >();
+        blastAudio = GameObject.Find("Blast").GetComponent<AudioSource >();
 
     }
    
@@ -417,10 +417,10 @@ public GameObject cam;
             // Activates the explosive's first child. The object must have at least one child, or
             // GetChild throws.
             other.gameObject.transform.GetChild(0).gameObject.SetActive(true);
-            // The camera shake starts 0.1 seconds after this call; see CameraShake22.
-            StartCoroutine( CameraShake22());
+            // The camera shake starts 0.1 seconds after this call; see StartCameraShake.
+            StartCoroutine( StartCameraShake());
             // Plays the clip once at full volume on the AudioSource that Start found on "Blast".
-            audiooo.PlayOneShot(audioclip, 1.0F);
+            blastAudio.PlayOneShot(audioclip, 1.0F);
             transform.GetChild(0).GetComponent<Animation>().CrossFade("Death Back");
             // Disabling the movement script and the CharacterController keeps the player from
             // moving during the four-second death delay.
@@ -1570,8 +1570,8 @@ public GameObject cam;
     GetComponent<DemoChar_2>().attackanim = false;
    }
 }
-	 IEnumerator CameraShake() {
-       yield return new WaitForSeconds((float)transform.GetChild(0).GetComponent<Animation>().name.Length);
+	 IEnumerator EndAttackAnimation() {
+       yield return new WaitForSeconds(transform.GetChild(0).GetComponent<Animation>().name.Length);
 		GetComponent<DemoChar_2>().attackanim = false;
   		StopAllCoroutines();
     } 
@@ -1579,7 +1579,7 @@ public GameObject cam;
 		/// Waits 0.1 seconds, then enables the CameraShake component on the object named "Main
 		/// Camera". StopAllCoroutines stops every coroutine on this component, not only this one.
 		/// </summary>
-		IEnumerator CameraShake22() {
+		IEnumerator StartCameraShake() {
        yield return new WaitForSeconds(.1f );
       GameObject.Find("Main Camera").GetComponent<CameraShake>().enabled=true;
   		StopAllCoroutines();
