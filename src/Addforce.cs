@@ -66,10 +66,6 @@ public GameObject cam;
             // last object scored.
             Point = other.gameObject.GetComponent<Point>();
             Point.enabled = true;
-            int stunValue = 5000;
-            Vector3 stunDirection = (transform.position - other.transform.position).normalized;
-            Point = other.gameObject.GetComponent<Point>();
-            Point.enabled = true;
             // Sound index 0 is used here and for most tags; Tree, Barrel, Car and ToonCar use
             // index 1.
             mAudioScript.playMusic(0);
@@ -197,12 +193,9 @@ public GameObject cam;
         
    if(other.gameObject.tag=="Tree"){
 	        
-        int stunValue = 5000;
-      Vector3 stunDirection = (transform.position - other.transform.position);
 	   Point = other.gameObject.GetComponent<Point>();
                     Point.enabled = true;
       mAudioScript.playMusic(1);
-       stunDirection.Normalize();
             
 			   other.gameObject.GetComponent<Rigidbody>().isKinematic = false;
 			other.gameObject.tag = "Untagged";
@@ -433,8 +426,6 @@ public GameObject cam;
         }
     if(other.gameObject.tag=="Swing"){
       
-        int stunValue = 5000;
-      Vector3 stunDirection = (transform.position - other.transform.position).normalized;
 			other.gameObject.GetComponent<Rigidbody>().isKinematic = false;
 			other.gameObject.tag = "Untagged";
 			Point = other.gameObject.GetComponent<Point>();
@@ -658,8 +649,6 @@ public GameObject cam;
   
   if(other.gameObject.tag=="Cable"){
        
-        int stunValue = 5000;
-      Vector3 stunDirection = (transform.position - other.transform.position).normalized;
 			Point = other.gameObject.GetComponent<Point>();
                     Point.enabled = true;
 			other.gameObject.GetComponent<Rigidbody>().isKinematic = false;
@@ -762,8 +751,6 @@ public GameObject cam;
             }
         }  if(other.gameObject.tag=="Tyre"){
        
-        int stunValue = 5000;
-      Vector3 stunDirection = (transform.position - other.transform.position).normalized;
 			Point = other.gameObject.GetComponent<Point>();
                     Point.enabled = true;
 			other.gameObject.GetComponent<Rigidbody>().isKinematic = false;
@@ -867,9 +854,7 @@ public GameObject cam;
 
         if (other.gameObject.tag=="Destructible"){
        
-        int stunValue = 5000;
         mAudioScript.playMusic(0);
-      Vector3 stunDirection = (transform.position - other.transform.position).normalized;
 			Point = other.gameObject.GetComponent<Point>();
                     Point.enabled = true;
 			other.gameObject.GetComponent<Rigidbody>().isKinematic = false;
@@ -972,8 +957,6 @@ public GameObject cam;
 
         if (other.gameObject.tag=="Trash"){
        
-        int stunValue = 5000;
-      Vector3 stunDirection = (transform.position - other.transform.position).normalized;
 			other.gameObject.GetComponent<Rigidbody>().isKinematic = false;
 			other.gameObject.tag = "Untagged";
 			Point = other.gameObject.GetComponent<Point>();
@@ -1078,8 +1061,6 @@ public GameObject cam;
 
         if (other.gameObject.tag=="Car"){
        
-        int stunValue = 5000;
-      Vector3 stunDirection = (transform.position - other.transform.position).normalized;
 			Point = other.gameObject.GetComponent<Point>();
                     Point.enabled = true;
 			other.gameObject.GetComponent<Rigidbody>().isKinematic = false;
@@ -1301,8 +1282,6 @@ public GameObject cam;
 
          if (other.gameObject.tag=="Container"){
        
-        int stunValue = 5000;
-      Vector3 stunDirection = (transform.position - other.transform.position).normalized;
 			Point = other.gameObject.GetComponent<Point>();
                     Point.enabled = true;
 			other.gameObject.GetComponent<Rigidbody>().isKinematic = false;
@@ -1405,8 +1384,6 @@ public GameObject cam;
             }
         } if (other.gameObject.tag=="Hydrant"){
        
-        int stunValue = 5000;
-      Vector3 stunDirection = (transform.position - other.transform.position).normalized;
             Point = other.gameObject.GetComponent<Point>();
                     Point.enabled = true;
             StaticVariables.collisioncount =StaticVariables.collisioncount + 4;
